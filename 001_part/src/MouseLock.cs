@@ -1,5 +1,7 @@
 [global::System.Serializable]
 public partial class MouseLock : global::UnityEngine.MonoBehaviour {
+    public bool requestUnlock;
+    public bool requestLock;
     public MouseLock() {
     }
     public virtual void Start() => global::UnityEngine.Screen.lockCursor = true;
