@@ -39,10 +39,11 @@ public class GameTests
         Console.SetOut(output);
         menu.SendMessage("Start");
         Assert.Equal("42", menu.coincount.text);
-        menu.onPlayPK();
-        Assert.Equal(GameMode.INIFNITE, GameDataMgr.Instance().gameMode);
         menu.onPlayNormal();
+        menu.onPlayPK();
         Assert.Equal(GameMode.NORMAL, GameDataMgr.Instance().gameMode);
+        new MainMenuUI().onPlayPK();
+        Assert.Equal(GameMode.INIFNITE, GameDataMgr.Instance().gameMode);
         menu.RateGame();
         menu.OpenFacebookLink();
         Assert.Equal("load scene Main\nload scene Main\nopen rate-link\nopen facebook-link\n", output.ToString());

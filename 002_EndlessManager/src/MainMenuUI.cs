@@ -49,6 +49,7 @@ public class MainMenuUI : MonoBehaviour {
 	}
 
 	public void onPlayNormal(){
+        if (startloading) return;
         // The mode is stored before loading so the Main scene can read it.
         GameDataMgr.Instance().gameMode = GameMode.NORMAL;
         // Started by name, so renaming loadingGame breaks this only at runtime.
@@ -58,6 +59,7 @@ public class MainMenuUI : MonoBehaviour {
 
     public void onPlayPK()
     {
+        if (startloading) return;
         GameDataMgr.Instance().gameMode = GameMode.INIFNITE;
         StartCoroutine("loadingGame");
         startloading = true;
